@@ -1,0 +1,29 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class ParticleHit : MonoBehaviour
+{
+    public ParticleHit()
+    {
+    }
+
+    public virtual void LateUpdate()
+    {
+        global::UnityEngine.Particle[] particles = GetComponent<ParticleEmitter>().particles;
+        // Reads only the first particle, so an emitter with no live particles has no element to
+        // read.
+        print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Particle", 1), "energy is"), particles[0].energy));
+        // A particle whose energy exceeds the emitter's maxEnergy is read as having struck a
+        // surface.
+        if (!(particles[0].energy <= GetComponent<ParticleEmitter>().maxEnergy))
+        {
+            print("Hit Surface.");
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
