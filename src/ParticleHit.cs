@@ -12,8 +12,8 @@ public class ParticleHit : MonoBehaviour
     public virtual void LateUpdate()
     {
         global::UnityEngine.Particle[] particles = GetComponent<ParticleEmitter>().particles;
-        // Reads only the first particle, so an emitter with no live particles has no element to
-        // read.
+        // Reads only the first particle, when there is one.
+        if (particles.Length == 0) return;
         print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Particle", 1), "energy is"), particles[0].energy));
         // A particle whose energy exceeds the emitter's maxEnergy is read as having struck a
         // surface.

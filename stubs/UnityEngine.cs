@@ -39,7 +39,6 @@ public class GameObject : Object
 public class Component : Object
 {
     public GameObject gameObject;
-    public Transform transform => gameObject.transform;
     public Renderer renderer => GetComponent<Renderer>();
     public T GetComponent<T>() => gameObject.components.OfType<T>().FirstOrDefault();
 }

@@ -56,10 +56,12 @@ public class ScriptTests
     [Fact]
     public void ParticleHit_reports_energy_and_hit()
     {
-        var emitter = Emitter(new Particle(2, default));
+        var emitter = Emitter();
         emitter.gameObject.AddComponent<ParticleHit>();
         var output = new StringWriter();
         Console.SetOut(output);
+        Frames(1);
+        emitter.particles = new[] { new Particle(2, default) };
         Frames(1);
         emitter.particles = new[] { new Particle(1, default) };
         Frames(1);
