@@ -11,7 +11,7 @@ public class ParticleHit : MonoBehaviour
 
     public virtual void LateUpdate()
     {
-        global::UnityEngine.Particle[] particles = GetComponent<ParticleEmitter>().particles;
+        Particle[] particles = GetComponent<ParticleEmitter>().particles;
         // Reads only the first particle, when there is one.
         if (particles.Length == 0) return;
         print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Particle", 1), "energy is"), particles[0].energy));

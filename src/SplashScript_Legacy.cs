@@ -13,7 +13,7 @@ public class SplashScript_Legacy : MonoBehaviour
 
     public virtual void LateUpdate()
     {
-        global::UnityEngine.Particle[] particles = GetComponent<ParticleEmitter>().particles;
+        Particle[] particles = GetComponent<ParticleEmitter>().particles;
         for (int i = 0; i < GetComponent<ParticleEmitter>().particleCount; i++) {
             // Energy above maxEnergy marks a hit; setting it to zero removes the particle so it
             // splashes once.
