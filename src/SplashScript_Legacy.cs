@@ -19,10 +19,10 @@ public class SplashScript_Legacy : MonoBehaviour
             // splashes once.
             if (!(particles[i].energy <= GetComponent<ParticleEmitter>().maxEnergy))
             {
-                Transform transform = (Transform)Instantiate(splash, particles[i].position, Quaternion.identity);
+                Transform clone = (Transform)Instantiate(splash, particles[i].position, Quaternion.identity);
                 particles[i].energy = 0;
                 // Each splash object is destroyed half a second after it spawns.
-                Destroy(transform.gameObject, 0.5f);
+                Destroy(clone.gameObject, 0.5f);
             }
         }
         // The particle array is a copy, so edits only take effect once written back.
